@@ -1,0 +1,9 @@
+namespace SimpleAccess.SqlServer
+{
+    /// <summary>
+    /// The SQL builder for SQL Server.
+    /// </summary>
+    public class SqlServerSqlBuilder
+    {
+    }
+}
