@@ -17,6 +17,7 @@ namespace SimpleAccess.Tests
         [Fact]
         public void NewSettingsStartAnEmptyCache()
         {
+            Assert.Equal(typeof(int), SimpleAccessSqlSettings.GetEntityInfo(typeof(int)).EntityType);
             new SimpleAccessSqlSettings();
             var info = SimpleAccessSqlSettings.GetEntityInfo(typeof(string));
             Assert.Equal(typeof(string), info.EntityType);

@@ -28,9 +28,12 @@ namespace SimpleAccess.SqlServer
         public static EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter> GetEntityInfo(Type type)
         {
             EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter> info = null;
-            if (EntityInfos.TryGetValue(type.FullName, out info))
+            lock (EntityInfos)
             {
-                return info;
+                if (EntityInfos.TryGetValue(type.FullName, out info))
+                {
+                    return info;
+                }
             }
             info = new EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter>(type);
 

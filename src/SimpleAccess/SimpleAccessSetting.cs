@@ -8,8 +8,9 @@ namespace SimpleAccess.SqlServer
     public class SimpleAccessSqlSettings
     {
 
-        public static Dictionary<int, EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter>> EntityInfos { get; set; }
+        public static Dictionary<int, EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter>> EntityInfos { get; set; } = new Dictionary<int, EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter>>();
 
+        private static readonly object EntityInfosLock = new object();
 
         public SimpleAccessSqlSettings()
         {
@@ -24,12 +25,15 @@ namespace SimpleAccess.SqlServer
         public static EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter> GetEntityInfo(Type type)
         {
             EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter> info = null;
-            if (EntityInfos.TryGetValue(type.GetHashCode(), out info))
+            lock (EntityInfosLock)
             {
-                return info;
+                if (EntityInfos.TryGetValue(type.GetHashCode(), out info))
+                {
+                    return info;
+                }
+                info = new EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter>(type);
+                EntityInfos.Add(type.GetHashCode(), info);
             }
-            info = new EntityInfo<SqlServerSqlBuilder, System.Data.SqlClient.SqlParameter>(type);
-            EntityInfos.Add(type.GetHashCode(), info);
             return info;
         }
 
