@@ -14,7 +14,6 @@ namespace SimpleAccess.Example
         /// <param name="args">The type names.</param>
         public static void Main(string[] args)
         {
-            new SimpleAccessSqlSettings();
             foreach (var name in args)
             {
                 var type = Type.GetType(name);
